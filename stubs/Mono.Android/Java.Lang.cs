@@ -6,7 +6,6 @@ using Android.Runtime;
 using Java.Interop;
 
 namespace Java.Lang {
-	[Register ("java/lang/Object", DoNotGenerateAcw=true)]
 	public class Object : IJavaObject, IJavaPeerable, IDisposable {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("java/lang/Object", typeof (Object));
 
@@ -63,7 +62,6 @@ namespace Java.Lang {
 		public static T GetObject<T> (IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject => GetObject<T> (handle, transfer);
 	}
 
-	[Register ("java/lang/Throwable", DoNotGenerateAcw=true)]
 	public class Throwable : global::System.Exception, IJavaObject {
 		static readonly JniPeerMembers _members = new XAPeerMembers ("java/lang/Throwable", typeof (Throwable));
 
@@ -81,7 +79,6 @@ namespace Java.Lang {
 		protected virtual Type ThresholdType => JniPeerMembers.ManagedPeerType;
 	}
 
-	[Register ("java/lang/Exception", DoNotGenerateAcw=true)]
 	public class Exception : Throwable {
 		protected Exception (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
 		{
