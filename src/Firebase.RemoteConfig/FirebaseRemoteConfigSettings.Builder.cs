@@ -33,11 +33,11 @@ namespace Firebase.RemoteConfig {
 			[Register (".ctor", "()V", "")]
 			public unsafe Builder () : base (global::System.IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)
 			{
-				if (((global::Java.Lang.Object) this).Handle != global::System.IntPtr.Zero)
+				if (Handle != global::System.IntPtr.Zero)
 					return;
 		
 				const string __id = "()V";
-				var __r = _members.InstanceMethods.StartCreateInstance (__id, ((object) this).GetType (), null);
+				var __r = _members.InstanceMethods.StartCreateInstance (__id, GetType (), null);
 				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 				_members.InstanceMethods.FinishCreateInstance (__id, this, null);
 			}
@@ -64,8 +64,7 @@ namespace Firebase.RemoteConfig {
 				[Register ("getFetchTimeoutInSeconds", "()J", "GetGetFetchTimeoutInSecondsHandler")]
 				get {
 					const string __id = "getFetchTimeoutInSeconds.()J";
-					var __rm = _members.InstanceMethods.InvokeVirtualInt64Method (__id, this, null);
-					return __rm;
+					return _members.InstanceMethods.InvokeVirtualInt64Method (__id, this, null);
 				}
 			}
 
@@ -91,8 +90,7 @@ namespace Firebase.RemoteConfig {
 				[Register ("getMinimumFetchIntervalInSeconds", "()J", "GetGetMinimumFetchIntervalInSecondsHandler")]
 				get {
 					const string __id = "getMinimumFetchIntervalInSeconds.()J";
-					var __rm = _members.InstanceMethods.InvokeVirtualInt64Method (__id, this, null);
-					return __rm;
+					return _members.InstanceMethods.InvokeVirtualInt64Method (__id, this, null);
 				}
 			}
 

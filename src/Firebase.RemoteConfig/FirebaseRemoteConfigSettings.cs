@@ -49,8 +49,7 @@ namespace Firebase.RemoteConfig {
 			[Register ("getFetchTimeoutInSeconds", "()J", "GetGetFetchTimeoutInSecondsHandler")]
 			get {
 				const string __id = "getFetchTimeoutInSeconds.()J";
-				var __rm = _members.InstanceMethods.InvokeVirtualInt64Method (__id, this, null);
-				return __rm;
+				return _members.InstanceMethods.InvokeVirtualInt64Method (__id, this, null);
 			}
 		}
 
@@ -76,8 +75,7 @@ namespace Firebase.RemoteConfig {
 			[Register ("getMinimumFetchIntervalInSeconds", "()J", "GetGetMinimumFetchIntervalInSecondsHandler")]
 			get {
 				const string __id = "getMinimumFetchIntervalInSeconds.()J";
-				var __rm = _members.InstanceMethods.InvokeVirtualInt64Method (__id, this, null);
-				return __rm;
+				return _members.InstanceMethods.InvokeVirtualInt64Method (__id, this, null);
 			}
 		}
 

@@ -24,7 +24,7 @@ namespace Firebase.RemoteConfig {
 			get { return _members.ManagedPeerType; }
 		}
 
-		public static new IFirebaseRemoteConfigInfo GetObject (IntPtr handle, JniHandleOwnership transfer)
+		public static IFirebaseRemoteConfigInfo GetObject (IntPtr handle, JniHandleOwnership transfer)
 		{
 			return global::Java.Lang.Object.GetObject<global::Firebase.RemoteConfig.IFirebaseRemoteConfigInfo> (handle, transfer);
 		}
@@ -102,8 +102,7 @@ namespace Firebase.RemoteConfig {
 			get {
 				if (id_getFetchTimeMillis == IntPtr.Zero)
 					id_getFetchTimeMillis = JNIEnv.GetMethodID (class_ref, "getFetchTimeMillis", "()J");
-				var __ret = JNIEnv.CallLongMethod  (Handle, id_getFetchTimeMillis);
-				return __ret;
+				return JNIEnv.CallLongMethod (Handle, id_getFetchTimeMillis);
 			}
 		}
 
@@ -130,8 +129,7 @@ namespace Firebase.RemoteConfig {
 			get {
 				if (id_getLastFetchStatus == IntPtr.Zero)
 					id_getLastFetchStatus = JNIEnv.GetMethodID (class_ref, "getLastFetchStatus", "()I");
-				var __ret = JNIEnv.CallIntMethod  (Handle, id_getLastFetchStatus);
-				return __ret;
+				return JNIEnv.CallIntMethod (Handle, id_getLastFetchStatus);
 			}
 		}
 

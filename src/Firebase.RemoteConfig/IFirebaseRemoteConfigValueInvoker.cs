@@ -20,7 +20,7 @@ namespace Firebase.RemoteConfig
 
 		IntPtr class_ref;
 
-		public static new IFirebaseRemoteConfigValue GetObject(IntPtr handle, global::Android.Runtime.JniHandleOwnership transfer)
+		public static IFirebaseRemoteConfigValue GetObject(IntPtr handle, global::Android.Runtime.JniHandleOwnership transfer)
 		{
 			return global::Java.Lang.Object.GetObject<IFirebaseRemoteConfigValue>(handle, transfer);
 		}
